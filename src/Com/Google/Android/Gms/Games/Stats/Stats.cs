@@ -1,0 +1,14 @@
+using UnityEngine;
+using Com.Google.Android.Gms.Common.Api;
+using Com.Google.Android.Gms.Games.Stats;
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+	public interface Stats
+	{
+		/// <summary>
+		/// The outcome comes through the returned PendingResult, not as a return value.
+		/// </summary>
+		PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+	}
+}
