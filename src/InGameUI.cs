@@ -182,7 +182,7 @@ public class InGameUI : MonoBehaviour
             else if ((PlayerManager.Instance.Stage - 1) / 20 == 2)
             {
                 PlayerManager.Instance.Change3TemaOnce = true;
-                if (PlayerManager.Instance.ClearStage / 20 == 1)
+                if (PlayerManager.Instance.ClearStage / 20 == 2)
                 {
                     PlayerManager.Instance.ReverseItem+=2;
                     PlayerManager.Instance.DontMove+=2;
@@ -191,7 +191,7 @@ public class InGameUI : MonoBehaviour
             else if ((PlayerManager.Instance.Stage - 1) / 20 == 3)// 모든 씬 클리어
             {
                 PlayerManager.Instance.AllClear = true;
-                if (PlayerManager.Instance.ClearStage / 20 == 1)
+                if (PlayerManager.Instance.ClearStage / 20 == 3)
                 {
                     PlayerManager.Instance.ReverseItem+=2;
                     PlayerManager.Instance.DontMove+=2;

@@ -45,8 +45,8 @@ public class ItemPopUp1 : MonoBehaviour
 
     public void UseAdMob()// 광고후 아이템 지급
     {
-        // WaitEnable turns the AdsItem collider on again after 1 second.
-        UnityAdsHelper.ShowAdDontMove("rewardedVideo");
+        // The ad button's collider is off for 1 second; WaitEnable turns it on again.
+        AdsItem.GetComponent<BoxCollider>().enabled = false;
         UnityAdsHelper.ShowAdDontMove("rewardedVideo");
         StartCoroutine("WaitEnable");
     }

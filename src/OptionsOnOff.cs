@@ -24,8 +24,8 @@ public class OptionsOnOff : MonoBehaviour {
 
         if (this.gameObject.name == "OnOffSound")
         {
-            // The sprite reflects the stored SoundManager state, but On keeps its initial value of
-            // true.
+            // The sprite and On both reflect the stored SoundManager state.
+            On = !SoundManager.Instance.MuteBG;
             if (!SoundManager.Instance.MuteBG)
             {
                 m_Spr.spriteName = OnOff[0];
@@ -37,6 +37,7 @@ public class OptionsOnOff : MonoBehaviour {
         }
         else if (this.gameObject.name == "OnOffVibration")
         {
+            On = SoundManager.Instance.VibrationOnOff;
             if (SoundManager.Instance.VibrationOnOff)
             {
                 m_Spr.spriteName = OnOff[0];
@@ -48,6 +49,7 @@ public class OptionsOnOff : MonoBehaviour {
         }
         else if (this.gameObject.name == "OnOffEffect")
         {
+            On = !SoundManager.Instance.MuteEffectSound;
             if (!SoundManager.Instance.MuteEffectSound)
             {
                 m_Spr.spriteName = OnOff[0];

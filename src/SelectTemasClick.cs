@@ -7,8 +7,7 @@ public class SelectTemasClick : MonoBehaviour {
     public GameObject BackPopup;
 	void Start()
 	{
-		// Only the theme 2 unlock flag activates m_change here.
-		if(PlayerManager.Instance.Change2TemaOnce)
+		if(PlayerManager.Instance.Change2TemaOnce || PlayerManager.Instance.Change3TemaOnce)
 		{
 			m_change.active = true;
 		}
