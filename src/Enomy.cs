@@ -87,68 +87,18 @@ public class Enomy : MonoBehaviour {
         DontMove.active = false;
     }
 
-    /* Enomy Img Change (as Player.ImageChange) */
+    /* Enomy Img Change: as Player.ImageChange, up a row faces front, down a row back; 0/1 front left/right, 2/3 back */
     void ImageChange(int num) {
-        Sprite[] SpriteImage = ImagesManager.Instance.EnomyImage;
         int SetNum = EnomyManager.Instance.EnomySetNum;
         int MXSize = PlayerManager.Instance.MX_Size;
-        int Divcount = SetNum / MXSize;
-        if (Divcount % 2 == 0) {
-            if (num == SetNum + MXSize) {
-                FBName = "Front";
-                m_Spr.sprite = SpriteImage[1];
-            } else if (num == SetNum + 1) {
-                if (FBName == "Front") {
-                    if (MXSize == 2) {
-                        m_Spr.sprite = SpriteImage[0];
-                    } else {
-                        m_Spr.sprite = SpriteImage[1];
-                    }
-                } else if (FBName == "Back") {
-                    m_Spr.sprite = SpriteImage[3];
-                }
-            } else if (num == SetNum - MXSize) {
-                FBName = "Back";
-                m_Spr.sprite = SpriteImage[3];
-            } else if (num == SetNum - (MXSize + 1)) {
-                FBName = "Back";
-                m_Spr.sprite = SpriteImage[2];
-            } else if (num == SetNum - 1) {
-                if (FBName == "Front") {
-                    m_Spr.sprite = SpriteImage[0];
-                } else if (FBName == "Back") {
-                    m_Spr.sprite = SpriteImage[2];
-                }
-            } else if (num == SetNum + (MXSize - 1)) {
-                FBName = "Front";
-                m_Spr.sprite = SpriteImage[0];
-            }
-        } else {
-            if (num == SetNum + (MXSize + 1)) {
-                FBName = "Front";
-                m_Spr.sprite = SpriteImage[1];
-            } else if (num == SetNum + 1) {
-                if (FBName == "Front") {
-                    m_Spr.sprite = SpriteImage[1];
-                } else if (FBName == "Back") {
-                    m_Spr.sprite = SpriteImage[3];
-                }
-            } else if (num == SetNum - (MXSize - 1)) {
-                FBName = "Back";
-                m_Spr.sprite = SpriteImage[3];
-            } else if (num == SetNum - MXSize) {
-                FBName = "Back";
-                m_Spr.sprite = SpriteImage[2];
-            } else if (num == SetNum - 1) {
-                if (FBName == "Front") {
-                    m_Spr.sprite = SpriteImage[0];
-                } else if (FBName == "Back") {
-                    m_Spr.sprite = SpriteImage[2];
-                }
-            } else if (num == SetNum + MXSize) {
-                FBName = "Front";
-                m_Spr.sprite = SpriteImage[0];
-            }
+        int Row = num / MXSize, SetRow = SetNum / MXSize;
+        if (Row > SetRow) {
+            FBName = "Front";
+        } else if (Row < SetRow) {
+            FBName = "Back";
         }
+        // An even row's right-hand diagonals keep the column; an odd row's move one column right.
+        bool Right = num % MXSize > SetNum % MXSize || (Row != SetRow && num % MXSize == SetNum % MXSize && SetRow % 2 == 0);
+        m_Spr.sprite = ImagesManager.Instance.EnomyImage[(FBName == "Front" ? 0 : 2) + (Right ? 1 : 0)];
     }
 }

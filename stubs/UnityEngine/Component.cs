@@ -20,7 +20,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 	}
 
 	public class Behaviour : Component
@@ -61,20 +60,8 @@ namespace UnityEngine
 			MethodInfo m = Engine.Methods(GetType(), methodName).FirstOrDefault();
 			if (m == null) { Debug.Log("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			object[] args = m.GetParameters().Length == 0 ? null : new[] { Engine.Convert(value, m.GetParameters()[0].ParameterType) };
-			Coroutine c = StartCoroutine((IEnumerator)Engine.Invoke(m, this, args));
-			if (c != null) c.methodName = methodName;
-			return c;
+			return StartCoroutine((IEnumerator)Engine.Invoke(m, this, args));
 		}
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.methodName == methodName) c.done = true;
-		}
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines()
-		{
-			foreach (Coroutine c in Engine.coroutines) if (c.owner == this) c.done = true;
-		}
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -90,7 +77,6 @@ namespace UnityEngine
 	{
 		internal readonly MonoBehaviour owner;
 		readonly Stack<IEnumerator> routines = new Stack<IEnumerator>();
-		internal string methodName;
 		internal bool done;
 		float resumeAt;
 		int lastFrame;

@@ -47,17 +47,12 @@ namespace UnityEngine
 		public Vector3 size = Vector3.one;
 	}
 
-	// A 2D collider is a box of its size in its object's local units, around its position.
+	// A 2D collider is a box of 1x1 in its object's local units, around its position.
 	public class Collider2D : Behaviour
 	{
-		internal virtual Vector2 Size { get { return new Vector2(1, 1); } }
+		internal Vector2 Size { get { return new Vector2(1, 1); } }
 	}
 	public class PolygonCollider2D : Collider2D { }
-	public class BoxCollider2D : Collider2D
-	{
-		public Vector2 size = new Vector2(1, 1);
-		internal override Vector2 Size { get { return size; } }
-	}
 
 	public struct Ray2D
 	{
@@ -124,7 +119,6 @@ namespace UnityEngine
 			isPlaying = clip != null && isActiveAndEnabled;
 			if (isPlaying) Engine.sounds.Add(this);
 		}
-		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { if (c != null && isActiveAndEnabled) Heard(c, volume * volumeScale); }
 

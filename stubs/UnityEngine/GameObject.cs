@@ -46,8 +46,6 @@ namespace UnityEngine
 			else if (!was && activeInHierarchy) Engine.Activated(this);
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type t)
 		{
@@ -109,7 +107,5 @@ namespace UnityEngine
 			}
 			return Engine.SceneObjects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
-		public static GameObject FindWithTag(string tag) { return Engine.SceneObjects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 	}
 }

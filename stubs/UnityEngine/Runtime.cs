@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static int frameCount { get; internal set; }
 	}
 
-	public enum KeyCode { None, Escape, C, Space, Return, Backspace, Menu }
+	public enum KeyCode { None, Escape, C }
 
 	public static class Input
 	{
@@ -34,7 +34,7 @@ namespace UnityEngine
 		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
 	}
 
-	public enum RuntimePlatform { WindowsEditor, Android, IPhonePlayer }
+	public enum RuntimePlatform { WindowsEditor, Android }
 	public enum SystemLanguage { English, Korean }
 
 	public static class Application
@@ -108,7 +108,6 @@ namespace UnityEngine
 			return Values.TryGetValue(key, out v) ? int.Parse(v) : defaultValue;
 		}
 		public static void SetInt(string key, int value) { Values[key] = value.ToString(); Save(); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void Save() { File.WriteAllLines(Path, Values.Select(p => p.Key + "\t" + p.Value)); }
 	}
 }
