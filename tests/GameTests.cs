@@ -5,15 +5,9 @@ using UnityEngine;
 using Xunit;
 
 // Playing a stage (JOBS.md 7, 15, 16, 17, 20) and the board rules it rests on, played through the
-// host's commands from a saved state. English texts. Paths home: /work/notes/paths.txt.
-public class GameTests : IDisposable
+// host's commands from a saved state. English texts.
+public class GameTests : PlayTests
 {
-	readonly string lang = Environment.GetEnvironmentVariable("LANG");
-
-	public GameTests() { Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8"); }
-
-	public void Dispose() { Environment.SetEnvironmentVariable("LANG", lang); }
-
 	// Job 7: stage 6 from the start tile: 5 and 1 rise; on 5 its arrows (1, 6) swap 11 (fence to
 	// walkable) and 10 (walkable to fence); home shows the clear, saves, and Next plays stage 7.
 	[Fact]
@@ -132,31 +126,10 @@ public class GameTests : IDisposable
 		Assert.Contains("Unity Ads: ad shown (default placement)", Play.Run("Stage=6 ClearStage=5", Game(1, 6, "tap GetItemTest")));
 	}
 
-	static string[] Game(int tema, int stage, params string[] then)
-	{
-		return new[] { "wait 4", "tap GameStart", "wait 1", "tap Tema_" + tema, "wait 1", "tap " + stage, "tap StartStage", "wait 1" }.Concat(then).ToArray();
-	}
-
-	static IEnumerable<string> Move(params int[] tiles)
-	{
-		return tiles.SelectMany(t => new[] { "tap tile " + t, "wait 1.5" });
-	}
-
-	static string[] Shows(string output) { return output.Split("> show").Skip(1).ToArray(); }
-
-	static string Line(string show, string head)
-	{
-		return show.Split('\n').First(l => l.StartsWith(head + " ")).TrimEnd('\r');
-	}
-
 	static string[] Rows(string show)
 	{
 		return show.Split('\n').Where(l => l.StartsWith("row ")).Select(l => l.TrimEnd('\r')).ToArray();
 	}
-
-	static string Saved(params string[] keys) { return string.Join(" ", keys.Select(Play.Prefs)); }
-
-	static GameObject Obj(string name) { return Engine.SceneObjects.Last(g => g.name == name); }
 
 	static Vector3 SheepOnScreen() { return Camera.main.WorldToScreenPoint(Obj("Player").transform.position); }
 }

@@ -6,14 +6,8 @@ using Xunit;
 
 // The menu jobs of JOBS.md (1-4, 6, 11-14, 18, 19) and the rules they rest on, played through the
 // host's commands from a saved state. English texts unless a test asks for Korean.
-public class MenuTests : IDisposable
+public class MenuTests : PlayTests
 {
-	readonly string lang = Environment.GetEnvironmentVariable("LANG");
-
-	public MenuTests() { Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8"); }
-
-	public void Dispose() { Environment.SetEnvironmentVariable("LANG", lang); }
-
 	// Job 1
 	[Fact]
 	public void Launch_LogoAnimatesThenMainMenuOpensAfter3_5Seconds()
@@ -237,22 +231,6 @@ public class MenuTests : IDisposable
 		int last = seen.IndexOf("item_reverse_4");
 		Assert.True(last >= 0 && seen.IndexOf("item_reverse_1", last) > last, string.Join(" ", seen));
 	}
-
-	static string[] To(int tema, params string[] then)
-	{
-		return new[] { "wait 4", "tap GameStart", "wait 1", "tap Tema_" + tema, "wait 1" }.Concat(then).ToArray();
-	}
-
-	static string[] Shows(string output) { return output.Split("> show").Skip(1).ToArray(); }
-
-	static string Line(string show, string head)
-	{
-		return show.Split('\n').First(l => l.StartsWith(head + " ")).TrimEnd('\r');
-	}
-
-	static string Saved(params string[] keys) { return string.Join(" ", keys.Select(Play.Prefs)); }
-
-	static GameObject Obj(string name) { return Engine.SceneObjects.Last(g => g.name == name); }
 
 	static string SpriteOf(string name) { return Obj(name).GetComponent<SpriteRenderer>().sprite.name; }
 

@@ -7,15 +7,11 @@ using Xunit;
 
 // The wolf, items, tutorials and theme unlocks of JOBS.md (5, 8, 9, 10) and the rules they rest
 // on, played through the host's commands from a saved state. English texts.
-public class WolfItemTests : IDisposable
+public class WolfItemTests : PlayTests
 {
-	readonly string lang = Environment.GetEnvironmentVariable("LANG");
-
-	public WolfItemTests() { Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8"); }
-
-	public void Dispose()
+	public override void Dispose()
 	{
-		Environment.SetEnvironmentVariable("LANG", lang);
+		base.Dispose();
 		Advertisement.NextResult = ShowResult.Finished;
 	}
 
@@ -234,23 +230,6 @@ public class WolfItemTests : IDisposable
 	static string WolfOut(params string[] then)
 	{
 		return Play.Run("Stage=14 ClearStage=13", Game(1, 14).Concat(Move(5, 11, 16, 22, 27)).Concat(then).ToArray());
-	}
-
-	static string[] Game(int tema, int stage)
-	{
-		return new[] { "wait 4", "tap GameStart", "wait 1", "tap Tema_" + tema, "wait 1", "tap " + stage, "tap StartStage", "wait 1" };
-	}
-
-	static IEnumerable<string> Move(params int[] tiles)
-	{
-		return tiles.SelectMany(t => new[] { "tap tile " + t, "wait 1.5" });
-	}
-
-	static string[] Shows(string output) { return output.Split("> show").Skip(1).ToArray(); }
-
-	static string Line(string show, string head)
-	{
-		return show.Split('\n').First(l => l.StartsWith(head + " ")).TrimEnd('\r');
 	}
 
 	static string Labels(string show)
