@@ -48,4 +48,11 @@ static class Build
 	{
 		return Resources.Load(path, typeof(AudioClip)) as AudioClip;
 	}
+
+	// NGUI's objects sit on the UI layer (5), which the world finger does not reach.
+	public static void UILayer(GameObject g)
+	{
+		g.layer = 5;
+		foreach (Transform t in g.transform) UILayer(t.gameObject);
+	}
 }

@@ -247,7 +247,7 @@ static class GameScenes
 		Build.Add<BoxCollider>(getItemTest);
 		Build.Add<GetItemTest>(getItemTest);
 
-		UILayer(gameUI);
+		Build.UILayer(gameUI);
 
 		Build.Add<UnityAdsHelper>(Build.Obj("uAds"));
 	}
@@ -286,12 +286,6 @@ static class GameScenes
 		}
 		Build.Add<UIOpenDontTouchItem>(pop).Item = item;
 		return pop;
-	}
-
-	static void UILayer(GameObject g)
-	{
-		g.layer = 5;
-		foreach (Transform t in g.transform) UILayer(t.gameObject);
 	}
 
 	// Maps' stage layouts from src/Stages.json, as Unity fills the component from its scene.

@@ -34,7 +34,7 @@ static class MenuScenes
 		Build.Button("GameStart", ui, main, "GameStart");
 		Build.Button("LoginToGoogle", ui, main, "LoginToGoogle");
 		GameObject options = OptionPanel(ui);
-		UILayer(ui);
+		Build.UILayer(ui);
 
 		// The options and leaderboard buttons are world sprites tapped through their collider.
 		GameObject option = WorldButton("Option", 2.2f, 4.3f, "04.Images/Main/option_btn");
@@ -100,7 +100,7 @@ static class MenuScenes
 		BackScenePopUp backPopUp = Build.Add<BackScenePopUp>(back);
 		Build.Button("BackScene", back, backPopUp, "BackScene");
 		Build.Button("BackCancle", back, backPopUp, "BackCancle");
-		UILayer(ui);
+		Build.UILayer(ui);
 
 		check.Temas = new GameObject[] { tema1, tema2, tema3 };
 		check.TemaEvents = new GameObject[] { open2, open3 };
@@ -151,7 +151,7 @@ static class MenuScenes
 
 		GameObject options = OptionPanel(ui);
 		Build.Button("QuitGame", options, script, "QuitGame");
-		UILayer(ui);
+		Build.UILayer(ui);
 
 		script.SelectStage = select;
 		script.Option = options;
@@ -177,12 +177,6 @@ static class MenuScenes
 	}
 
 	// NGUI's widgets live on the UI layer.
-	static void UILayer(GameObject go)
-	{
-		go.layer = 5;
-		foreach (Transform t in go.transform) UILayer(t.gameObject);
-	}
-
 	static GameObject WorldButton(string name, float x, float y, string sprite)
 	{
 		GameObject go = Build.Obj(name, null, true, x, y);
