@@ -1,6 +1,5 @@
 // Stand-in for Unity's built-in components: Camera, colliders and Physics2D, renderers, sprites,
 // TextMesh and audio. Nothing is drawn: a camera only maps the screen to the world.
-using System;
 using System.Linq;
 
 namespace UnityEngine

@@ -98,13 +98,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			if (name.Contains("/"))
-			{
-				string[] parts = name.TrimStart('/').Split('/');
-				GameObject root = Find(parts[0]);
-				Transform t = root == null ? null : root.transform.Find(string.Join("/", parts.Skip(1)));
-				return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
-			}
 			return Engine.SceneObjects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
 	}

@@ -1,9 +1,6 @@
 // Stand-in for Unity's UnityEngine.Object: names, the "destroyed equals null" rule, Destroy,
 // Instantiate and DontDestroyOnLoad.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -37,17 +34,10 @@ namespace UnityEngine
 			go.transform.root.gameObject.kept = true;
 		}
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			GameObject go = original is Component ? ((Component)(Object)original).gameObject : (GameObject)(Object)original;
-			GameObject copy = Engine.Clone(go, go.transform.position, go.transform.rotation);
-			return original is Component ? (T)(Object)copy.GetComponent(original.GetType()) : (T)(Object)copy;
-		}
+		// The game instantiates whole objects (its prefabs) only.
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject go = original is Component ? ((Component)(Object)original).gameObject : (GameObject)(Object)original;
-			GameObject copy = Engine.Clone(go, position, rotation);
-			return original is Component ? (T)(Object)copy.GetComponent(original.GetType()) : (T)(Object)copy;
+			return (T)(Object)Engine.Clone((GameObject)(Object)original, position, rotation);
 		}
 
 		public static T FindObjectOfType<T>() where T : Object

@@ -43,16 +43,10 @@ namespace UnityEngine
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
-		// A direct child by name, on or off; a path "a/b" goes down a level for each part.
+		// A direct child by name, on or off.
 		public Transform Find(string name)
 		{
-			Transform t = this;
-			foreach (string part in name.Split('/'))
-			{
-				t = t.children.Find(c => c.gameObject.name == part && !c.destroyed);
-				if (t == null) return null;
-			}
-			return t;
+			return children.Find(c => c.gameObject.name == name && !c.destroyed);
 		}
 
 		public Vector3 TransformPoint(Vector3 p)
