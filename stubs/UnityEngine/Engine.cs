@@ -330,17 +330,19 @@ namespace UnityEngine
 			return found;
 		}
 
-		// Calls a message method with no argument or with one, starting it as a coroutine when it is one.
-		internal static void Call(Behaviour b, string name, object arg = null)
+		// Calls a message method with no argument or with one, starting it as a coroutine when it is
+		// one; false when the behaviour has no such method to take the argument.
+		internal static bool Call(Behaviour b, string name, object arg = null)
 		{
 			foreach (MethodInfo m in Methods(b.GetType(), name))
 			{
-				int n = m.GetParameters().Length;
-				if (n > 1 || (n == 1 && arg == null)) continue;
-				object r = Invoke(m, b, n == 0 ? null : new[] { Convert(arg, m.GetParameters()[0].ParameterType) });
+				ParameterInfo[] ps = m.GetParameters();
+				if (ps.Length > 1 || (ps.Length == 1 && arg == null && ps[0].ParameterType.IsValueType)) continue;
+				object r = Invoke(m, b, ps.Length == 0 ? null : new[] { Convert(arg, ps[0].ParameterType) });
 				if (r is IEnumerator && b is MonoBehaviour) ((MonoBehaviour)b).StartCoroutine((IEnumerator)r);
-				return;
+				return true;
 			}
+			return false;
 		}
 
 		// As in Unity, an exception in a script is logged and the frame goes on.

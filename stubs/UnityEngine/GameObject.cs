@@ -1,10 +1,8 @@
 // Stand-in for Unity's GameObject: components, activation with Awake/OnEnable/OnDisable, tags,
 // layers, Find and SendMessage.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -80,18 +78,7 @@ namespace UnityEngine
 			if (!activeInHierarchy) return;
 			bool received = false;
 			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList())
-			{
-				if (b.destroyed) continue;
-				foreach (MethodInfo m in Engine.Methods(b.GetType(), methodName))
-				{
-					ParameterInfo[] ps = m.GetParameters();
-					if (ps.Length > 1 || (ps.Length == 1 && value == null && ps[0].ParameterType.IsValueType)) continue;
-					received = true;
-					object result = Engine.Invoke(m, b, ps.Length == 0 ? null : new[] { Engine.Convert(value, ps[0].ParameterType) });
-					if (result is IEnumerator) b.StartCoroutine((IEnumerator)result);
-					break;
-				}
-			}
+				if (!b.destroyed && Engine.Call(b, methodName, value)) received = true;
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.Log("SendMessage " + methodName + " has no receiver on " + name + "!");
 		}
