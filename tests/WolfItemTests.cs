@@ -128,8 +128,24 @@ public class WolfItemTests : PlayTests
 		Assert.Equal("label You can’t move to the mud tiles\\nthat have fences :(", Line(s[1], "label"));
 		Assert.Equal("open Stage1 Fingers", Line(s[2], "open"));
 		Assert.Equal("label Available tiles will rise.\\nShall we move now?", Line(s[2], "label"));
-		Assert.Equal("^^", Marks(s[2], 1, 5));
+		Assert.Equal("#^@", Marks(s[2], 2, 3, 4));
 		Assert.Equal("open ", Line(s[3], "open"));
+	}
+
+	// Stage 1's way home passes tile 2: there the finger closes and the next two step texts show;
+	// the third Next closes the tutorial, and the clear shows with no finger.
+	[Fact]
+	public void Tutorial_Stage1_StepsAtTile2_ThenClearWithoutFinger()
+	{
+		string[] s = Shows(Play.Run("Stage=1 ClearStage=0", Game(1, 1, "tap ToturialNextPhrases", "tap ToturialNextPhrases", "wait 1")
+			.Concat(Move(3, 2)).Concat(new[] { "show", "tap ToturialNextPhrases", "show", "tap ToturialNextPhrases", "wait 1", "show" })
+			.Concat(Move(1, 5)).Append("show").ToArray()));
+		Assert.Equal("open Stage1", Line(s[0], "open"));
+		Assert.Equal("label When the sheep moves to a new tile,\\nthe adjacent tiles in the direction of\\nthe arrow are reversed.", Line(s[0], "label"));
+		Assert.Equal("label Now find the tiles you can go on,\\nand send the sheep back home", Line(s[1], "label"));
+		Assert.Equal("open ", Line(s[2], "open"));
+		Assert.Equal("open Clear Clear_Next", Line(s[3], "open"));
+		Assert.Equal("label Stage 1\\nClear!!", Line(s[3], "label"));
 	}
 
 	// Skip at the very start lets the sheep move without the steps.
