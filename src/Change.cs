@@ -63,8 +63,8 @@ public class Change : MonoBehaviour
 		Child[3].active = true ;
 		Child[3].SendMessage("SetOrder",m_Spr.sortingOrder);
 
-		// Offset of the tile from its rest position in local space, passed on to the shadow.
-		Vector3 calvalue = transform.localPosition - TempPos; //This-Temp
+		// Offset of the tile from its rest position in world space, passed on to the shadow.
+		Vector3 calvalue = transform.position - TempPos; //This-Temp
 
 		Debug.Log (transform.position.x + ": " + transform.position.y + "// " + calvalue.x+ ": " + calvalue.y+ " : " + calvalue.z);
 		Child[3].SendMessage("SetPos",calvalue);

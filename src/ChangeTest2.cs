@@ -99,9 +99,9 @@ public class ChangeTest2 : MonoBehaviour
       yield return new WaitForSeconds(0.05f);
       Timer += 0.05f;
       this.transform.Rotate(-moveAngles, 0, 0);
-      // eulerAngles components lie in the range 0 to 360, so this comparison with -90 is never
-      // true, and the front and back images are not swapped during a reverse flip.
-      if ((int)transform.rotation.eulerAngles.y <= -90 && !Testbool)
+      // eulerAngles components lie in the range 0 to 360; turning past -90 reads back as a Y of
+      // 180, as turning past 90 does, so the images swap halfway as in the forward flip.
+      if ((int)transform.rotation.eulerAngles.y >= 90 && !Testbool)
       {
         m_spr.SendMessage("Change1");
         m_spr.active = false;
@@ -209,7 +209,7 @@ public class ChangeTest2 : MonoBehaviour
       yield return new WaitForSeconds(0.05f);
       Timer += 0.05f;
       this.transform.Rotate(-moveAngles, 0, 0);
-      if ((int)transform.rotation.eulerAngles.y <= -90 && !Testbool)
+      if ((int)transform.rotation.eulerAngles.y >= 90 && !Testbool)
       {
         m_spr.SendMessage("Change1");
         m_spr.active = false;

@@ -82,8 +82,9 @@ public class ChangeTest3 : MonoBehaviour
       yield return new WaitForSeconds(0.05f);
       Timer += 0.05f;
       this.transform.Rotate(-moveAngles, 0, 0);
-      // Euler angles are never below zero, so the image swap in this reverse path does not fire.
-      if ((int)transform.rotation.eulerAngles.y <= -90 && !Testbool)
+      // Euler angles are never below zero; turning past -90 reads back as a Y of 180, so the swap
+      // fires halfway as in the forward flip.
+      if ((int)transform.rotation.eulerAngles.y >= 90 && !Testbool)
       {
         m_spr.SendMessage("Change1");
         m_spr.active = false;

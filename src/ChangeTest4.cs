@@ -83,8 +83,9 @@ public class ChangeTest4 : MonoBehaviour
       yield return new WaitForSeconds(0.05f);
       Timer += 0.05f;
       this.transform.Rotate(-moveAngles, 0, 0);
-      // Because eulerAngles.y is never negative, this swap branch is never taken.
-      if ((int)transform.rotation.eulerAngles.y <= -90 && !Testbool)
+      // eulerAngles.y is never negative; turning past -90 reads back as 180, so the swap fires
+      // halfway as in the forward flip.
+      if ((int)transform.rotation.eulerAngles.y >= 90 && !Testbool)
       {
         m_spr.SendMessage("Change1");
         m_spr.active = false;

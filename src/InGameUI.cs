@@ -136,12 +136,12 @@ public class InGameUI : MonoBehaviour
     {
         
         EndPopUp = true;
-        if (transform.Find("Main Camera"))
+        if (GameObject.Find("Main Camera"))
         {
             GameObject.Find("Main Camera").GetComponent<CameraMove>().enabled = true;
         }
 
-        if (transform.Find("Touch"))
+        if (GameObject.Find("Touch"))
         {
             GameObject.Find("Touch").GetComponent<TouchToCamera>().enabled = true;
         }
@@ -152,7 +152,7 @@ public class InGameUI : MonoBehaviour
             Player.GetComponent<Player>().enabled = true;
         }
 
-        if (transform.Find("Enomy(Clone)"))
+        if (GameObject.Find("Enomy(Clone)"))
         {
             GameObject.Find("Enomy(Clone)").active = false;
         }

@@ -7,6 +7,7 @@ public class ItemAni : MonoBehaviour
     public string[] Changes;
     int ImageNum;
     float Timer;
+    bool Wait;
 	
 
 	/// <summary>
@@ -17,6 +18,7 @@ public class ItemAni : MonoBehaviour
     {
         m_Spr.spriteName = Changes[0];
         ImageNum = 0;
+        Wait = false;
     }
 	void Start ()
     {
@@ -40,9 +42,11 @@ public class ItemAni : MonoBehaviour
                 ImageNum++;
                 Timer = 0;
             }
-            else
+            else if (!Wait)
             {
-                // The last frame is held for 0.5 seconds before looping back to frame 0.
+                // The last frame is held for 0.5 seconds before looping back to frame 0; one wait
+                // at a time.
+                Wait = true;
                 StartCoroutine("WaitAniMation");
             }
         }
@@ -54,5 +58,6 @@ public class ItemAni : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         ImageNum = 0;
         Timer = 0;
+        Wait = false;
     }
 }

@@ -3026,7 +3026,7 @@ void RotateLinesCycle(int num){
 			case 45:
 					Temp = TempRotateDownLTile;
 					Temp2 = TempRotateLineLTile;
-					RotateName = "LeftCross";
+					RotateName = "RightCross";
 					break;
 			case 46:
 					Temp = TempRotateDownLTile;

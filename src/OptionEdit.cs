@@ -11,7 +11,7 @@ public class OptionEdit : MonoBehaviour
     {
         if (transform.Find("GameUI"))
         {
-            GameObject.Find("GameUI").SendMessage("OptionOff");
+            transform.Find("GameUI").SendMessage("OptionOff");
         }
     }
 }

@@ -8,12 +8,12 @@ public class ReStart : MonoBehaviour {
     /// </summary>
     void OnDisable()
     {
-        if (transform.Find("Main Camera"))
+        if (GameObject.Find("Main Camera"))
         {
             GameObject.Find("Main Camera").GetComponent<CameraMove>().enabled = true;
         }
 
-        if (transform.Find("Touch"))
+        if (GameObject.Find("Touch"))
         {
             GameObject.Find("Touch").GetComponent<TouchToCamera>().enabled = true;
         }

@@ -317,7 +317,7 @@ public class Tema_3_SetTileState : MonoBehaviour {
 			                                         "_14", "_15", "None", "None", "_12",
 			                                         "_246", "_135", "_246", "_135", "_45",
 			                                         "None", "None", "_13", "_46", "None",
-			                                         "None", "_None", "_14", "_46", "None",
+			                                         "None", "None", "_14", "_46", "None",
 			                                         "_14", "None", "_36", "_14", "None",
 			                                         "_34", "None", "None", "None", "_24",
 			                                         "_25", "_135", "_246", "_135", "_46",

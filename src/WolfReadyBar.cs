@@ -6,14 +6,24 @@ public class WolfReadyBar : MonoBehaviour {
     public UISprite Wolfs_Ready_4;
     public GameObject WolfReadyOK;
     public GameObject WolfReadyNot;
+    int LoadTurn;
+
+    // A gauge stopped by the disable starts again on the next enable.
+    void OnDisable()
+    {
+        LoadTurn = 0;
+    }
 	/// <summary>
-	/// While PlayTurn is 1 to 4, Update starts another GaugeTimer every frame. Turn 5 swaps the
-	/// not-ready marker for the ready one, and other turns do nothing.
+	/// Once a turn: PlayTurn 1 to 4 starts one GaugeTimer. Turn 5 swaps the not-ready marker for
+	/// the ready one, and other turns do nothing.
 	/// </summary>
 	void Update ()
     {
-
-        LoadingWolf(PlayerManager.Instance.PlayTurn);
+        if (LoadTurn != PlayerManager.Instance.PlayTurn)
+        {
+            LoadTurn = PlayerManager.Instance.PlayTurn;
+            LoadingWolf(LoadTurn);
+        }
 	}
 
     void LoadingWolf(int Turn)

@@ -25,6 +25,26 @@ public class GameTests : PlayTests
 		Assert.Equal("row 0@ 1^ 2. 3. 4.", Rows(s[3]).Last());
 	}
 
+	// Job 7's flips run the other way too: ReverseTest on each flip child of tile 6 (LeftCross,
+	// RightCross, Line) shows the back face halfway, then hands the fence to the tile.
+	[Fact]
+	public void ReverseFlip_ShowsTheBackHalfway_ThenTheTileIsFenced()
+	{
+		Play.Run("Stage=6 ClearStage=5", Game(1, 6));
+		Change tile = Engine.SceneObjects.Select(g => g.GetComponent<Change>()).First(c => c != null && c.TileNum == 6);
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject flip = tile.Child[i], back = flip.transform.Find("Back").gameObject;
+			flip.active = true;
+			flip.SendMessage("ReverseTest");
+			bool shown = false;
+			for (int k = 0; k < 12; k++) { Play.More("wait 0.05"); shown |= back.activeSelf; }
+			Assert.True(shown, flip.name);
+			Assert.False(flip.activeSelf || back.activeSelf);
+			Assert.Equal("Wall", tile.TileName);
+		}
+	}
+
 	// Job 7 and the can't-move end: on stage 6, 5 then 1 leaves no free neighbour (1 fences 2, 5
 	// and 6; the start tile is never a way): the popup opens, the die sound plays, the sheep faces
 	// down. Retry replays the stage from the start; Go_Stage goes back to the stage list.
@@ -68,6 +88,16 @@ public class GameTests : PlayTests
 		Assert.Equal(new[] { "row 10# 11# 12. 13. 14.", "row 5@ 6^ 7. 8. 9.", "row 0S 1# 2. 3. 4." }, Rows(s[0]).Skip(10));
 		Assert.Equal("label Stage 14\\nClear!!", Line(s[1], "label"));
 		Assert.Equal("35 40", Saved("Stage", "ClearStage"));
+	}
+
+	// Stage 58 (theme 3 stage 18): its cell 36 is a tile without arrows, drawn as its neighbour 35.
+	[Fact]
+	public void Stage58_Cell36IsANoArrowTile()
+	{
+		Play.Run("Stage=58 ClearStage=60", Game(3, 58));
+		Change[] tiles = Engine.SceneObjects.Select(g => g.GetComponent<Change>()).Where(c => c != null).ToArray();
+		Sprite[] art = new[] { 35, 36 }.Select(n => tiles.First(c => c.TileNum == n).GetComponent<SpriteRenderer>().sprite).ToArray();
+		Assert.Same(art[0], art[1]);
 	}
 
 	// Job 15: with 13 ended plays saved, the 14th end shows no ad, the 15th shows one and the count

@@ -220,7 +220,8 @@ public class MenuTests : PlayTests
 		Assert.InRange(X("Wolf"), -6f, -4f);
 	}
 
-	// Job 19: the item popup's animation runs to its last picture and starts again.
+	// Job 19: the item popup's animation runs to its last picture and, after its half-second hold,
+	// starts again (within 0.7 s, not held twice as long).
 	[Fact]
 	public void ItemAnimationLoops()
 	{
@@ -230,6 +231,7 @@ public class MenuTests : PlayTests
 		for (int i = 0; i < 40; i++) { Play.More("wait 0.05"); seen.Add(ani.spriteName); }
 		int last = seen.IndexOf("item_reverse_4");
 		Assert.True(last >= 0 && seen.IndexOf("item_reverse_1", last) > last, string.Join(" ", seen));
+		Assert.InRange(seen.IndexOf("item_reverse_1", last) - last, 10, 14);
 	}
 
 	static string SpriteOf(string name) { return Obj(name).GetComponent<SpriteRenderer>().sprite.name; }

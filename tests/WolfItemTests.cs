@@ -16,7 +16,8 @@ public class WolfItemTests : PlayTests
 	}
 
 	// Job 8: the sheep walks 1 2 6 11 16 (the wolf appears on 0, the stage-5 popup asks for two
-	// Next taps), then 12 7 6; the wolf follows 0 -> 1 -> 2 -> 6 and lands on the sheep.
+	// Next taps), then 12 7 6; the wolf follows 0 -> 1 -> 2 -> 6 and lands on the sheep. Each move
+	// fills the gauge 0.01 a tenth of a second, so by half a second it has risen no more than 0.1.
 	[Fact]
 	public void Wolf_GaugeFills_AppearsOnStartAfterFifthMove_FollowsThePath_CatchesTheSheep()
 	{
@@ -25,7 +26,9 @@ public class WolfItemTests : PlayTests
 		Assert.Equal(0f, fill);
 		foreach (int t in new[] { 1, 2, 6, 11 })
 		{
-			string s = Play.More(Move(t).Append("show").ToArray());
+			Play.More("tap tile " + t, "wait 0.5");
+			Assert.InRange(Fill() - fill, 0.01f, 0.1f);
+			string s = Play.More("wait 1", "show");
 			Assert.True(Fill() > fill, "gauge after tile " + t + ": " + Fill());
 			fill = Fill();
 			Assert.DoesNotContain("W", Rows(s));
