@@ -31,7 +31,7 @@ public class GameTests : PlayTests
 	public void ReverseFlip_ShowsTheBackHalfway_ThenTheTileIsFenced()
 	{
 		Play.Run("Stage=6 ClearStage=5", Game(1, 6));
-		Change tile = Engine.SceneObjects.Select(g => g.GetComponent<Change>()).First(c => c != null && c.TileNum == 6);
+		Change tile = Tile(6);
 		for (int i = 0; i < 3; i++)
 		{
 			GameObject flip = tile.Child[i], back = flip.transform.Find("Back").gameObject;
@@ -95,9 +95,7 @@ public class GameTests : PlayTests
 	public void Stage58_Cell36IsANoArrowTile()
 	{
 		Play.Run("Stage=58 ClearStage=60", Game(3, 58));
-		Change[] tiles = Engine.SceneObjects.Select(g => g.GetComponent<Change>()).Where(c => c != null).ToArray();
-		Sprite[] art = new[] { 35, 36 }.Select(n => tiles.First(c => c.TileNum == n).GetComponent<SpriteRenderer>().sprite).ToArray();
-		Assert.Same(art[0], art[1]);
+		Assert.Same(Tile(35).GetComponent<SpriteRenderer>().sprite, Tile(36).GetComponent<SpriteRenderer>().sprite);
 	}
 
 	// Job 15: with 13 ended plays saved, the 14th end shows no ad, the 15th shows one and the count

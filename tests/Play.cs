@@ -89,4 +89,7 @@ public abstract class PlayTests : IDisposable
 	protected static string Saved(params string[] keys) { return string.Join(" ", keys.Select(Play.Prefs)); }
 
 	protected static GameObject Obj(string name) { return Engine.SceneObjects.Last(g => g.name == name); }
+
+	// The board tile numbered n.
+	protected static Change Tile(int n) { return Engine.SceneObjects.Select(g => g.GetComponent<Change>()).First(c => c != null && c.TileNum == n); }
 }
