@@ -4,11 +4,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Playing a stage (JOBS.md 7, 15, 16, 17, 20) and the board rules it rests on, played through the
-// host's commands from a saved state. English texts.
+// Playing a stage (the board, the ad after 15 plays, the camera, sound, the test ad) and the
+// board rules it rests on, played through the host's commands from a saved state. English texts.
 public class GameTests : PlayTests
 {
-	// Job 7: stage 6 from the start tile: 5 and 1 rise; on 5 its arrows (1, 6) swap 11 (fence to
+	// Stage 6 from the start tile: 5 and 1 rise; on 5 its arrows (1, 6) swap 11 (fence to
 	// walkable) and 10 (walkable to fence); home shows the clear, saves, and Next plays stage 7.
 	[Fact]
 	public void PlayStage_ReachableRise_MoveFlipsByArrows_HomeClearsAndSaves_NextPlaysTheNextStage()
@@ -25,7 +25,7 @@ public class GameTests : PlayTests
 		Assert.Equal("row 0@ 1^ 2. 3. 4.", Rows(s[3]).Last());
 	}
 
-	// Job 7's flips run the other way too: ReverseTest on each flip child of tile 6 (LeftCross,
+	// The flips run the other way too: ReverseTest on each flip child of tile 6 (LeftCross,
 	// RightCross, Line) shows the back face halfway, then hands the fence to the tile.
 	[Fact]
 	public void ReverseFlip_ShowsTheBackHalfway_ThenTheTileIsFenced()
@@ -45,7 +45,7 @@ public class GameTests : PlayTests
 		}
 	}
 
-	// Job 7 and the can't-move end: on stage 6, 5 then 1 leaves no free neighbour (1 fences 2, 5
+	// The can't-move end: on stage 6, 5 then 1 leaves no free neighbour (1 fences 2, 5
 	// and 6; the start tile is never a way): the popup opens, the die sound plays, the sheep faces
 	// down. Retry replays the stage from the start; Go_Stage goes back to the stage list.
 	[Fact]
@@ -98,7 +98,7 @@ public class GameTests : PlayTests
 		Assert.Same(Tile(35).GetComponent<SpriteRenderer>().sprite, Tile(36).GetComponent<SpriteRenderer>().sprite);
 	}
 
-	// Job 15: with 13 ended plays saved, the 14th end shows no ad, the 15th shows one and the count
+	// With 13 ended plays saved, the 14th end shows no ad, the 15th shows one and the count
 	// starts over.
 	[Fact]
 	public void Interstitial_AfterEvery15thEndedPlay()
@@ -111,7 +111,7 @@ public class GameTests : PlayTests
 		Assert.Equal("0", Play.Prefs("CountPlay"));
 	}
 
-	// Job 16: a drag moves the board with the finger (the sheep keeps its place under it) and is
+	// A drag moves the board with the finger (the sheep keeps its place under it) and is
 	// no tap, though the second drag starts and ends on the reachable tile 1; after a move the
 	// camera brings the sheep back to the middle of the screen.
 	[Fact]
@@ -130,7 +130,7 @@ public class GameTests : PlayTests
 		Assert.Equal((360f, 640f), ((float)Math.Round(now.x), (float)Math.Round(now.y)));
 	}
 
-	// Job 17: jump, die and clear sounds at the effect volume, none with effects off; the game
+	// Jump, die and clear sounds at the effect volume, none with effects off; the game
 	// music (replayed every 3 s) stops when a play ends.
 	[Theory]
 	[InlineData(0)]
@@ -147,7 +147,6 @@ public class GameTests : PlayTests
 		Assert.Equal(muteEffects == 0 ? "Sound jump volume 0.6|Sound die volume 0.6|Sound clear volume 0.6" : "", effects);
 	}
 
-	// Job 20
 	[Fact]
 	public void TestAdButton_ShowsAnAd()
 	{

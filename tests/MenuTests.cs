@@ -4,11 +4,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The menu jobs of JOBS.md (1-4, 6, 11-14, 18, 19) and the rules they rest on, played through the
-// host's commands from a saved state. English texts unless a test asks for Korean.
+// The menus (launch, main menu, sign-in, themes, stages, options, back key, saving, leaderboard,
+// language, menu animations) and the rules they rest on, played through the host's commands from
+// a saved state. English texts unless a test asks for Korean.
 public class MenuTests : PlayTests
 {
-	// Job 1
 	[Fact]
 	public void Launch_LogoAnimatesThenMainMenuOpensAfter3_5Seconds()
 	{
@@ -22,7 +22,6 @@ public class MenuTests : PlayTests
 		Assert.Contains("Sound mainsound volume 0.6", main);
 	}
 
-	// Job 2
 	[Fact]
 	public void MainMenu_ReadsSavedProgressAndSettings_StartOpensThemes()
 	{
@@ -33,14 +32,12 @@ public class MenuTests : PlayTests
 		Assert.Equal("scene Tema", Line(s[1], "scene"));
 	}
 
-	// Job 3
 	[Fact]
 	public void GoogleSignIn_FromMainMenu()
 	{
 		Assert.Contains("Play Games: signed in", Play.Run("", "wait 4", "tap LoginToGoogle"));
 	}
 
-	// Job 4
 	[Fact]
 	public void ThemeScreen_OpenThemeLoadsItsArt_LoadingWithItsBackground_ThenItsStages()
 	{
@@ -67,7 +64,6 @@ public class MenuTests : PlayTests
 		}
 	}
 
-	// Job 6
 	[Fact]
 	public void StageScreen_TapOpensPopup_CloseBackToThemes_StartLoadsGame()
 	{
@@ -106,7 +102,6 @@ public class MenuTests : PlayTests
 		Assert.Equal("scene " + scene, Line(s[1], "scene"));
 	}
 
-	// Job 11 (menus)
 	[Fact]
 	public void Options_MenuPanelsOpenAndClose_SwitchChangesSettingPictureAndSave_QuitEnds()
 	{
@@ -121,7 +116,6 @@ public class MenuTests : PlayTests
 		Assert.True(Engine.Quitted);
 	}
 
-	// Job 11 (in a game)
 	[Fact]
 	public void Options_InGameOpenAndClose_QuitGoesToStageList()
 	{
@@ -132,7 +126,7 @@ public class MenuTests : PlayTests
 		Assert.Equal("scene Stage", Line(s[2], "scene"));
 	}
 
-	// Off is saved as 1, on as 0 (vibration too); one tap turns a switch saved "off" on (issue 6, item 4).
+	// Off is saved as 1, on as 0 (vibration too); one tap turns a switch saved "off" on.
 	[Fact]
 	public void Switches_OneTapTurnsSavedOffOn_SavedValues()
 	{
@@ -146,7 +140,6 @@ public class MenuTests : PlayTests
 		Assert.Equal("1 1 1", Saved("MuteBG", "VibrationOnOff", "MuteEffectSound"));
 	}
 
-	// Job 12
 	[Fact]
 	public void BackKey_OnThemeScreen_NoClosesThePopup_YesQuits()
 	{
@@ -178,7 +171,7 @@ public class MenuTests : PlayTests
 		Assert.Equal("scene Stage", Line(s[2], "scene"));
 	}
 
-	// Job 13: the stage tapped is the progress in memory; settings are saved only on pause.
+	// The stage tapped is the progress in memory; settings are saved only on pause.
 	[Fact]
 	public void Saving_PauseSavesProgressItemsAndSettings_QuitSavesProgress()
 	{
@@ -188,7 +181,6 @@ public class MenuTests : PlayTests
 		Assert.Equal("4", Play.Prefs("Stage"));
 	}
 
-	// Job 14
 	[Fact]
 	public void Leaderboard_SignsInPostsClearStageAndShowsTheBoard()
 	{
@@ -198,7 +190,6 @@ public class MenuTests : PlayTests
 		Assert.Contains("Play Games: leaderboard YOUR_LEADERBOARD_ID: 1. you", o);
 	}
 
-	// Job 18
 	[Fact]
 	public void Language_KoreanTextsWhenTheSystemIsKorean()
 	{
@@ -207,7 +198,7 @@ public class MenuTests : PlayTests
 		Assert.Equal("label 스테이지7", Line(Play.LastShow(o), "label"));
 	}
 
-	// Job 19: the wolf past the right edge sends both back to their start.
+	// The wolf past the right edge sends both back to their start.
 	[Fact]
 	public void MainMenu_SheepAndWolfRunAcrossAndStartOver()
 	{
@@ -220,7 +211,7 @@ public class MenuTests : PlayTests
 		Assert.InRange(X("Wolf"), -6f, -4f);
 	}
 
-	// Job 19: the item popup's animation runs to its last picture and, after its half-second hold,
+	// The item popup's animation runs to its last picture and, after its half-second hold,
 	// starts again (within 0.7 s, not held twice as long).
 	[Fact]
 	public void ItemAnimationLoops()

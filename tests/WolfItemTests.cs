@@ -5,8 +5,8 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// The wolf, items, tutorials and theme unlocks of JOBS.md (5, 8, 9, 10) and the rules they rest
-// on, played through the host's commands from a saved state. English texts.
+// The wolf, items, tutorials, theme unlocks and the rules they rest on, played through the host's
+// commands from a saved state. English texts.
 public class WolfItemTests : PlayTests
 {
 	public override void Dispose()
@@ -15,7 +15,7 @@ public class WolfItemTests : PlayTests
 		Advertisement.NextResult = ShowResult.Finished;
 	}
 
-	// Job 8: the sheep walks 1 2 6 11 16 (the wolf appears on 0, the stage-5 popup asks for two
+	// The sheep walks 1 2 6 11 16 (the wolf appears on 0, the stage-5 popup asks for two
 	// Next taps), then 12 7 6; the wolf follows 0 -> 1 -> 2 -> 6 and lands on the sheep. Each move
 	// fills the gauge 0.01 a tenth of a second, so by half a second it has risen no more than 0.1.
 	[Fact]
@@ -58,7 +58,7 @@ public class WolfItemTests : PlayTests
 		Assert.Equal(1, Wolf(s[1]));
 	}
 
-	// Job 9: after the stop-wolf item the wolf stays on the start tile for one move, then moves on.
+	// After the stop-wolf item the wolf stays on the start tile for one move, then moves on.
 	[Fact]
 	public void StopWolfItem_WolfSkipsExactlyOneMove_CountShownAndSaved()
 	{
@@ -73,7 +73,7 @@ public class WolfItemTests : PlayTests
 		Assert.Equal(11, Wolf(Play.More(Move(42).Append("show").ToArray())));
 	}
 
-	// Job 9: on tile 5 the item raises every neighbour, fenced or not (1, 6, 10, 11); the tapped
+	// On tile 5 the item raises every neighbour, fenced or not (1, 6, 10, 11); the tapped
 	// fence 6 turns walkable and can be reached, 10 stays fenced.
 	[Fact]
 	public void ReverseItem_RaisesTilesAroundTheSheep_TurnsTheTappedOne_CountShownAndSaved()
@@ -90,7 +90,7 @@ public class WolfItemTests : PlayTests
 		Assert.Contains(" turn 2 ", Line(Play.More(Move(6).Append("show").ToArray()), "player"));
 	}
 
-	// Job 9 and issue 6 item 3: one rewarded ad from the stop-wolf popup gives one item and locks
+	// One rewarded ad from the stop-wolf popup gives one item and locks
 	// its ad button for a second; the reverse popup's ad gives one reverse item.
 	[Fact]
 	public void RewardedAd_GivesOneItem_AdButtonTakesNoTapForASecond()
@@ -118,7 +118,7 @@ public class WolfItemTests : PlayTests
 		Assert.Null(Play.Prefs("ReverseItem"));
 	}
 
-	// Job 10: stage 1's hint, a text on each Next, then the finger with the reachable tiles raised;
+	// Stage 1's hint, a text on each Next, then the finger with the reachable tiles raised;
 	// Skip closes the tutorial and the finger.
 	[Fact]
 	public void Tutorial_Stage1_HintThenStepTextsOnEachNext_Finger_Skip()
@@ -206,7 +206,7 @@ public class WolfItemTests : PlayTests
 		Assert.Equal("open Clear Clear_Next ToturialEnd", Line(s[2], "open"));
 	}
 
-	// Job 5 and issue 6 items 1 and 2: after the theme's last stage, Next goes to the theme screen,
+	// After the theme's last stage, Next goes to the theme screen,
 	// the unlock plays (the new theme stays shut meanwhile), then the new theme opens; stage 20
 	// gives one of each item, stage 40 two.
 	[Theory]
