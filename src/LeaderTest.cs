@@ -15,8 +15,7 @@ public class LeaderTest : MonoBehaviour {
 	{
 		if (isSuccess)
 		{
-			float temp = 2;
-			Social.ReportScore((long)temp, GPGSIds.leaderboard_the_highest_stage, (bool success) => {
+			Social.ReportScore(2, GPGSIds.leaderboard_the_highest_stage, (bool success) => {
 				if (success)
 				{
 					PlayGamesPlatform.Instance.ShowLeaderboardUI(GPGSIds.leaderboard_the_highest_stage);

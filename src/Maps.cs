@@ -254,7 +254,7 @@ void TileSetting(){
 					Vector3 MakePosition = new Vector3(-(MX_Size/2)+j*XRange+XLineRange*row,i*YRange-2,0);		//위치 정의
 					
 					
-					GameObject NewMake = (GameObject)Instantiate(TileCube,MakePosition,transform.rotation);		//타일 생성
+					GameObject NewMake = Instantiate(TileCube,MakePosition,transform.rotation);		//타일 생성
 					
 					
 					NewMake.transform.localScale = new Vector3(0.35f,0.35f,0.35f);								//타일 크기 설정
@@ -290,7 +290,7 @@ void TileSetting(){
 					// half-step, a tile's diagonal neighbours sit at different index offsets
 					// depending on the parity of its row.
 					Vector3 MakePosition = new Vector3(XLinetoChange+XLineRange*(row-1)+j*XRange-MX_Size/2,i*YRange-2,0);
-					GameObject NewMake = (GameObject)Instantiate(TileCube,MakePosition,transform.rotation);
+					GameObject NewMake = Instantiate(TileCube,MakePosition,transform.rotation);
 				
 					NewMake.transform.localScale = new Vector3(0.35f,0.35f,0.35f);
 					NewMake.transform.position = new Vector3(NewMake.transform.position.x,NewMake.transform.position.y,-1);

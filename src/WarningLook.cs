@@ -18,7 +18,7 @@ public class WarningLook : MonoBehaviour {
         int heigth = 1280;
 
         outposX = (320.0f);
-        outposY = (320.0f / ((float)Screen.width / (float)Screen.height)) - 15 ;
+        outposY = (320.0f / ((float)Screen.width / Screen.height)) - 15 ;
        
         // A y of exactly 0, or y > 0 with x >= 0, leaves the position unchanged.
         if (Out_xy.y < 0.0f)
