@@ -40,9 +40,7 @@ public class ClearStageLabel : MonoBehaviour {
 
 
 		// Any theme name besides these two has no offset applied.
-		string str_Stage = int_Stage.ToString();
-
-		m_Label.text = Language_Label + str_Stage + Language_Label2;
+		m_Label.text = Language_Label + int_Stage + Language_Label2;
 
 	}
 }

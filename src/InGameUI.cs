@@ -286,9 +286,7 @@ public class InGameUI : MonoBehaviour
     public void Toturial()
     {
         ClickCount++;
-        int i = PlayerManager.Instance.Stage;
-        
-        switch (i)
+        switch (PlayerManager.Instance.Stage)
         {
             case 1:
                 switch (ClickCount)

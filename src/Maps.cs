@@ -165,12 +165,10 @@ void SetLevRotate_toScript(int Stage){
 	if(Application.loadedLevelName == "Tema_Game_1")	
 		GameObject.Find(ObjectName).GetComponent<Tema_1_SetTileState>().ReturnTileState(Stage,ref ArrayToRotate);
 	else if(Application.loadedLevelName == "Tema_Game_2"){
-		int SetToChg = Stage - 20;
-		GameObject.Find(ObjectName).GetComponent<Tema_2_SetTileState>().ReturnTileState(SetToChg,ref ArrayToRotate);
+		GameObject.Find(ObjectName).GetComponent<Tema_2_SetTileState>().ReturnTileState(Stage - 20,ref ArrayToRotate);
 	}
 	else if(Application.loadedLevelName == "Tema_Game_3"){
-		int SetToChg = Stage - 40;
-		GameObject.Find(ObjectName).GetComponent<Tema_3_SetTileState>().ReturnTileState(SetToChg,ref ArrayToRotate);
+		GameObject.Find(ObjectName).GetComponent<Tema_3_SetTileState>().ReturnTileState(Stage - 40,ref ArrayToRotate);
 	}
 }
 

@@ -346,13 +346,11 @@ public class Player : MonoBehaviour {
     void GetPos(Vector3 pos) { // StartPos
         // The 0.1 lift on y is applied the same way in MovePos and ReviveMovePos, so every landing
         // spot matches.
-        Vector3 MovePos = pos + new Vector3(0, 0.1f);
-        gameObject.transform.position = MovePos;
+        gameObject.transform.position = pos + new Vector3(0, 0.1f);
     }
 
     void MovePos(Vector3 Pos) {
-        Vector3 MovePos = Pos + new Vector3(0, 0.1f);
-        StartCoroutine("MoveAni", MovePos);
+        StartCoroutine("MoveAni", Pos + new Vector3(0, 0.1f));
     }
 
     IEnumerator MoveAni(Vector3 Pos) {
@@ -456,8 +454,7 @@ public class Player : MonoBehaviour {
 
     /* Revive Item Use*/
     void ReviveMovePos(Vector3 Pos) {
-        Vector3 MovePos = Pos + new Vector3(0, 0.1f);
-        StartCoroutine("MoveAniRevive", MovePos);
+        StartCoroutine("MoveAniRevive", Pos + new Vector3(0, 0.1f));
     }
 
     IEnumerator MoveAniRevive(Vector3 Pos) {
