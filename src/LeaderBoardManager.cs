@@ -43,7 +43,7 @@ public class LeaderBoardManager : MonoBehaviour
         // The posted score is the ClearStage count, not points.
         int score = PlayerManager.Instance.ClearStage;
 
-        PlayGamesPlatform.Instance.ReportScore(score, "YOUR_LEADERBOARD_ID",
+        PlayGamesPlatform.Instance.ReportScore(score, GPGSIds.leaderboard_the_highest_stage,
             (bool Success) =>
             {
                 if(Success)
@@ -56,11 +56,11 @@ public class LeaderBoardManager : MonoBehaviour
 
     public void ShowLeaderboardUI()
     {
-        PlayGamesPlatform.Instance.ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+        PlayGamesPlatform.Instance.ShowLeaderboardUI(GPGSIds.leaderboard_the_highest_stage);
 
         // Fetches up to 100 all-time public scores around the player; the result is only stored as
         // text in mStatus.
-        PlayGamesPlatform.Instance.LoadScores("YOUR_LEADERBOARD_ID", LeaderboardStart.PlayerCentered, 100
+        PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_the_highest_stage, LeaderboardStart.PlayerCentered, 100
             , LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, delegate (LeaderboardScoreData data)
             {
                 mStatus = "Leaderboard data valid: " + data.Valid;
