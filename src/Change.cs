@@ -53,9 +53,9 @@ public class Change : MonoBehaviour
 		// The tag is checked before TileState, so SetStart or SetGoal must run before this to get
 		// start or goal art.
 		SetImage(TileState);
-		// Stored after SetImage so temp is the tile's starting face. ImageChange and
+		// Stored after SetImage so StartImage is the tile's starting face. ImageChange and
 		// ChangeEndImage return to it.
-		temp = m_Spr.sprite;
+		StartImage = m_Spr.sprite;
 	}
 
 	void ShadowSet()
@@ -593,16 +593,16 @@ public class Change : MonoBehaviour
 	}
 
 
-	Sprite temp;
+	Sprite StartImage;
 	/// <summary>
 	/// Toggles between ChangeImage and the starting face. Calling it twice with the same sprite
-	/// returns the tile to temp.
+	/// returns the tile to StartImage.
 	/// </summary>
 	void ImageChange(Sprite ChangeImage)
 	{
 		if (m_Spr.sprite == ChangeImage) 
 		{
-			m_Spr.sprite = temp;
+			m_Spr.sprite = StartImage;
 		} 
 		else 
 		{
@@ -612,7 +612,7 @@ public class Change : MonoBehaviour
 
 	void ChangeEndImage()
 	{
-		m_Spr.sprite = temp;
+		m_Spr.sprite = StartImage;
 	}
 
 	void LeftCross()

@@ -11,7 +11,7 @@ public class ChangeTest2 : MonoBehaviour
   public GameObject m_spr;
   public GameObject m_spr2;
 
-  private Quaternion temp;
+  private Quaternion RestRotation;
 
   public bool Testbool;
   private int num = 1;
@@ -27,7 +27,7 @@ public class ChangeTest2 : MonoBehaviour
   /// </summary>
   void OnEnable()
   {
-    temp = transform.localRotation;
+    RestRotation = transform.localRotation;
   }
 
 
@@ -121,7 +121,7 @@ public class ChangeTest2 : MonoBehaviour
 
     // The rotation, the active images and the flag all go back to their starting values, so the
     // next enable begins a fresh flip.
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
@@ -157,7 +157,7 @@ public class ChangeTest2 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
 
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
@@ -190,7 +190,7 @@ public class ChangeTest2 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
 
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
@@ -223,7 +223,7 @@ public class ChangeTest2 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
 
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;

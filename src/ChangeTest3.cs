@@ -12,7 +12,7 @@ public class ChangeTest3 : MonoBehaviour
   public GameObject m_spr;
   public GameObject m_spr2;
 
-  private Quaternion temp;
+  private Quaternion RestRotation;
 
   public bool Testbool;
   private int num = 1;
@@ -25,7 +25,7 @@ public class ChangeTest3 : MonoBehaviour
   void OnEnable()
   {
     // The rest pose is captured here because the flip ends by disabling this object.
-    temp = transform.localRotation;
+    RestRotation = transform.localRotation;
   }
 
   void Start()
@@ -104,7 +104,7 @@ public class ChangeTest3 : MonoBehaviour
 
 
     // Resetting the rotation and flag lets the same object be enabled for a later flip.
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
@@ -136,7 +136,7 @@ public class ChangeTest3 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().TileName = TileNames;
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;

@@ -11,7 +11,7 @@ public class ChangeTest4 : MonoBehaviour
   public GameObject m_spr;
   public GameObject m_spr2;
 
-  private Quaternion temp;
+  private Quaternion RestRotation;
 
   public bool Testbool;
   private int num = 1;
@@ -24,7 +24,7 @@ public class ChangeTest4 : MonoBehaviour
   void OnEnable()
   {
     // This rest pose is the one restored when the flip ends.
-    temp = transform.localRotation;
+    RestRotation = transform.localRotation;
   }
 
   void Start()
@@ -104,7 +104,7 @@ public class ChangeTest4 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
 
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
@@ -141,7 +141,7 @@ public class ChangeTest4 : MonoBehaviour
     transform.parent.gameObject.GetComponent<Change>().SprView();
 
     // Restoring the rest rotation and front image readies the object for the next enable.
-    this.transform.localRotation = temp;
+    this.transform.localRotation = RestRotation;
     m_spr.active = true;
     m_spr2.active = false;
     Testbool = false;
